@@ -28,7 +28,8 @@ public class SecurityTests
 	public void HelpersNameTheirStoreAndHaveNoCursors( )
 	{
 		IDataStoreHelper gam = new gam_changeyourpassword__gam( ), store = new gam_changeyourpassword__default( );
-		Assert.Equal( "GAM Default", gam.getDataStoreName( ) + " " + store.getDataStoreName( ) );
+		Assert.Equal( "GAM", gam.getDataStoreName( ) );
+		Assert.Equal( "Default", store.getDataStoreName( ) );
 		Assert.Empty( gam.getCursors( ) );
 		Assert.Empty( store.getCursors( ) );
 	}
